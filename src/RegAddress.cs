@@ -28,6 +28,8 @@ namespace Intel.DAL.Builders
     public RegAddress(RegAddress addr)
     {
       this.RegBusType = addr.RegBusType;
+      this.GPName = addr.GPName;
+      this.isIJl = addr.isIJl;
               
       // New dictionary and list, but the RegParameter objects inside are shared with the source
       // address.
@@ -160,9 +162,7 @@ namespace Intel.DAL.Builders
 
       foreach (KeyValuePair<string, RegParameter> entry in this.dicRegParems)
       {
-        // strParameter is null for REG_DATA entries and adds nothing, while REG_STRING entries
-        // show their text twice after the switch.
-        string strParem = entry.Value.strRegParameter + " = " + entry.Value.strParameter;
+        string strParem = entry.Value.strRegParameter + " = ";
 
         // The "name" entry is left out of the printed list.
         if (entry.Key != "name")

@@ -25,7 +25,8 @@ namespace Intel.DAL.Builders
     private ERegParamType eParamtype;
     
     /// <summary>
-    /// The copy constructor and Clone leave this at its default, USER_DEFINED.
+    /// BUILDER_DEFINED from the parameterless constructor, else USER_DEFINED; the copy constructor
+    /// and Clone keep the source's.
     /// </summary>
     public EDefinitionType eFillerType { get; internal set; }
 
@@ -34,7 +35,7 @@ namespace Intel.DAL.Builders
     /// </summary>
     public RegParameter()
     {
-      ;
+      this.eFillerType = EDefinitionType.BUILDER_DEFINED;
     }
 
     /// <summary>
@@ -48,6 +49,7 @@ namespace Intel.DAL.Builders
       this.bdParamValue = param.bdParamValue;
       this.strParameter = param.strParameter;
       this.eParamtype = param.eParamtype;
+      this.eFillerType = param.eFillerType;
     }
 
     /// <summary>
@@ -127,6 +129,7 @@ namespace Intel.DAL.Builders
       csr.strRegParameter = this.strRegParameter;
       csr.strParameter = this.strParameter;
       csr.eParamtype = this.eParamtype;
+      csr.eFillerType = this.eFillerType;
 
       return csr;
     }

@@ -57,9 +57,10 @@ namespace Tests
       regAddress.AddParameter(new RegParameter("name", "status_reg"));
       regAddress.AddParameter(new RegParameter("addr", 0x1234UL));
       regAddress.AddParameter(new RegParameter("mask", new BitData(16, 0x1BEEF)));
+      regAddress.AddParameter(new RegParameter("port", "p7"));
 
-      Assert.Equal("Register address:\nRegBusType=dfx\naddr = 0x0000000000001234\nmask = 0xBEEF\n",
-        regAddress.ToString());
+      Assert.Equal("Register address:\nRegBusType=dfx\naddr = 0x0000000000001234\nmask = 0xBEEF\n"
+        + "port = p7\n", regAddress.ToString());
     }
 
     [Fact]
@@ -69,12 +70,16 @@ namespace Tests
       RegParameter addr = new RegParameter("addr", 0x1234UL);
       regAddress.AddParameter(addr);
       regAddress.AddGPParameter("rg1");
+      regAddress.GPName = "rg1";
+      regAddress.isIJl = true;
 
       RegAddress copy = new RegAddress(regAddress);
       regAddress.FlushParameters();
       regAddress.AddGPParameter("rg2");
 
       Assert.Equal("sv", copy.RegBusType);
+      Assert.Equal("rg1", copy.GPName);
+      Assert.True(copy.isIJl);
       Assert.Same(addr, copy.GetParameterValue("addr"));
       Assert.Equal(new List<string> { "rg1" }, copy.GetGPParemeter());
     }

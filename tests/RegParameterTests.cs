@@ -28,10 +28,11 @@ namespace Tests
     }
 
     [Fact]
-    public void CopyAndCloneShareTheBitData()
+    public void CopyAndCloneShareTheBitDataAndKeepTheFillerType()
     {
       RegParameter param = new RegParameter();
       param.BuilderInit("addr", new BitData(32, 0x10));
+      RegParameter userParam = new RegParameter("port", "p7");
 
       foreach (RegParameter copy in new[] { new RegParameter(param), param.Clone() })
       {
@@ -39,7 +40,10 @@ namespace Tests
         Assert.Same(param.bdParamValue, copy.bdParamValue);
         Assert.Equal("addr", copy.strRegParameter);
         Assert.Equal(ERegParamType.REG_DATA, copy.GetParamType());
+        Assert.Equal(EDefinitionType.BUILDER_DEFINED, copy.eFillerType);
       }
+      Assert.Equal(EDefinitionType.USER_DEFINED, new RegParameter(userParam).eFillerType);
+      Assert.Equal(EDefinitionType.USER_DEFINED, userParam.Clone().eFillerType);
     }
   }
 }
