@@ -3,7 +3,8 @@ using System;
 namespace Intel.DAL.Builders.Private.LogicalBuilders
 {
   /// <summary>
-  /// Marks a builder member with two flags for schema generation
+  /// Stand-in for the larger program's attribute that marks a builder member with two flags for
+  /// schema generation
   /// </summary>
   public class SchemaGenerationFlagsAttribute : Attribute
   {

@@ -1,7 +1,7 @@
 namespace Intel.DAL.Services.TargetState
 {
   /// <summary>
-  /// A package of target state that a builder reads or writes
+  /// Stand-in for the larger program's package of target state that a builder reads or writes
   /// </summary>
   public class TargetStatePackage
   {
