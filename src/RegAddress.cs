@@ -138,13 +138,13 @@ namespace Intel.DAL.Builders
     /// </summary>
     public string GetRegisterName()
     {
-      RegParameter _regParame;
+      RegParameter regParameter;
       // The register name is stored as the parameter keyed "name", with its text held in
       // strParameter.
-      if (this.dicRegParems.TryGetValue("name", out _regParame)) //Check if its present
+      if (this.dicRegParems.TryGetValue("name", out regParameter)) //Check if its present
       {
         //return name
-        return _regParame.strParameter;
+        return regParameter.strParameter;
       }
 
       // Null means no "name" parameter exists; a "name" entry holding data and no text also gives

@@ -123,15 +123,15 @@ namespace Intel.DAL.Builders
     public RegParameter Clone()
     {
       // Like the copy constructor, this copies the BitData reference rather than its bits.
-      RegParameter csr = new RegParameter();
+      RegParameter clone = new RegParameter();
 
-      csr.bdParamValue = this.bdParamValue;
-      csr.strRegParameter = this.strRegParameter;
-      csr.strParameter = this.strParameter;
-      csr.eParamtype = this.eParamtype;
-      csr.eFillerType = this.eFillerType;
+      clone.bdParamValue = this.bdParamValue;
+      clone.strRegParameter = this.strRegParameter;
+      clone.strParameter = this.strParameter;
+      clone.eParamtype = this.eParamtype;
+      clone.eFillerType = this.eFillerType;
 
-      return csr;
+      return clone;
     }
   } // End class RegParameter    
 }
